@@ -48,7 +48,7 @@ public class Waves : MonoBehaviour
         // With waveFrequency 1 and distance 20, freq is 2.
         float freq = waveFrequency*d/10;
         float frequ = (waveFrequency*angle)*(freq/5)/36;
-        return Mathf.PerlinNoise(frequ,freq+Time.time)*waveHeight;
+        return Mathf.PerlinNoise(frequ,freq+this.time)*waveHeight;
 	}
 
 	public virtual void Main()
