@@ -16,9 +16,9 @@ public class RainsplashBox : MonoBehaviour
 	{
 		this.transform.localRotation = Quaternion.identity;
 		// Needs a parent holding a RainsplashManager, or the next line throws.
-		this.manager = (RainsplashManager)((Transform)this.transform.parent).GetComponent<RainsplashManager>();
+		this.manager = this.transform.parent.GetComponent<RainsplashManager>();
 		this.bounds = new Bounds(new Vector3(this.transform.position.x,0,this.transform.position.z),new Vector3(this.manager.areaSize,Mathf.Max(this.manager.areaSize,this.manager.areaHeight),this.manager.areaSize));
-		this.mf = (MeshFilter)this.GetComponent<MeshFilter>();
+		this.mf = this.GetComponent<MeshFilter>();
 		this.mf.sharedMesh = this.manager.GetPreGennedMesh();
 		// Stays off until a camera sees it.
 		this.enabled = false;
@@ -41,7 +41,7 @@ public class RainsplashBox : MonoBehaviour
 			// Gizmos draw in the editor without Start having run, so fetch the manager here.
 			if(!this.manager)
 			{
-				this.manager = (RainsplashManager)((Transform)this.transform.parent).GetComponent<RainsplashManager>();
+				this.manager = this.transform.parent.GetComponent<RainsplashManager>();
 			}
 
 			Gizmos.color = new Color(0.5f,0.5f,0.65f, 0.5f);
