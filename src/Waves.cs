@@ -41,10 +41,10 @@ public class Waves : MonoBehaviour
 
 	public virtual float FindHeight(float x, float y)
 	{
-		Vector2 transformedVertices = new Vector2(x,y);
+		Vector2 point = new Vector2(x,y);
         // Converting to degrees keeps angle between -180 and 180.
-        float angle = Mathf.Atan2(origin.x-transformedVertices.x, origin.y-transformedVertices.y)*57.29578f;
-        float d = Vector2.Distance(new Vector2(transformedVertices.x, transformedVertices.y),origin);
+        float angle = Mathf.Atan2(origin.x-point.x, origin.y-point.y)*57.29578f;
+        float d = Vector2.Distance(point,origin);
         // With waveFrequency 1 and distance 20, freq is 2.
         float freq = waveFrequency*d/10;
         float frequ = (waveFrequency*angle)*(freq/5)/36;
