@@ -43,7 +43,7 @@ public class Waves : MonoBehaviour
 	{
 		Vector2 point = new Vector2(x,y);
         // Converting to degrees keeps angle between -180 and 180.
-        float angle = Mathf.Atan2(origin.x-point.x, origin.y-point.y)*57.29578f;
+        float angle = Mathf.Atan2(origin.x-point.x, origin.y-point.y)*Mathf.Rad2Deg;
         float d = Vector2.Distance(point,origin);
         // With waveFrequency 1 and distance 20, freq is 2.
         float freq = waveFrequency*d/10;

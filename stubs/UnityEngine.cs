@@ -47,6 +47,7 @@ public static class Gizmos
 public static class Time { public static float deltaTime; }
 public static class Mathf
 {
+	public const float Rad2Deg = 57.29578f;
 	public static float Atan2(float y, float x) => MathF.Atan2(y, x);
 	public static float Max(float a, float b) => MathF.Max(a, b);
 	// Not Unity's Perlin noise: a plain smooth noise from 0 to 1.
